@@ -255,9 +255,7 @@ public class GameScene : MonoBehaviour {
 			Instantiate (OBJECTS [0], Etwo_Levels[3].transform.position, Etwo_Levels[3].transform.rotation); 
 			Instantiate(OBJECTS[1], Etwo_Levels[4].transform.position, Etwo_Levels[4].transform.rotation); 
 			Instantiate(OBJECTS[2], Etwo_Levels[5].transform.position, Etwo_Levels[5].transform.rotation); 
-			// The prefab index wraps back to 0 after 5. The object type follows the position
-			// within the level, and the marker index keeps counting.
-			Instantiate(OBJECTS[0], Etwo_Levels[6].transform.position, Etwo_Levels[6].transform.rotation); 
+			Instantiate(OBJECTS[3], Etwo_Levels[6].transform.position, Etwo_Levels[6].transform.rotation); 
 
 
 		}
