@@ -22,6 +22,8 @@ public class Bullet : MonoBehaviour {
 	private void OnTriggerEnter(Collider other)
 	{
 		if (other.CompareTag("BOTTLE")) {
+			// Untag the bottle, so a bullet entering it in the 0.25 s before it goes scores no more.
+			other.gameObject.tag = "Untagged";
 			// Destroy is deferred to the end of the frame, so the rest of this handler still runs.
 			Destroy(gameObject);
 			other.GetComponent<AudioSource>().Play();

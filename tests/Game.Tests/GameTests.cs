@@ -83,7 +83,10 @@ public class GameTests
 		Assert.False(bottle.transform.GetChild(1).GetComponent<BoxCollider>().isTrigger);
 		Assert.False(bullet);
 		Assert.Equal(1, GameObject.FindGameObjectWithTag("GM").GetComponent<ScoreManager>().score);
+		// A second bullet into the breaking bottle scores nothing more.
+		Shoot(scene, bottle.transform.position + new Vector3(0f, 0f, -3f));
 		Run(0.2f);
+		Assert.Equal(1, scene.score.score);
 		Assert.True(bottle);
 		Run(0.06f);
 		Assert.False(bottle);
