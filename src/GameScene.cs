@@ -106,87 +106,87 @@ public class GameScene : MonoBehaviour {
 			// marker's localScale is copied afterwards. This makes each prop's size adjustable per
 			// level by scaling its marker. Because it is localScale, the copied value matches the
 			// marker's world size only while neither object has a scaled parent.
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [0].transform.position, Barrels [0].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [0].transform.position, Barrels [0].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [0].transform.localScale;
 
-			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [1].transform.position, Barrels [1].transform.rotation) as GameObject; 
+			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [1].transform.position, Barrels [1].transform.rotation); 
 			RedBarrel2.transform.localScale = Barrels [1].transform.localScale;
 		}
 
 		if (levelNumber == 2) {
 			// The stand prefab is OBJECTS[7], placed at the next unused WoodStand marker. The
 			// stand markers are consumed in order by levels 2, 4, 6, 7 and 10.
-			GameObject WoodStand1 = Instantiate (OBJECTS [7], WoodStand [0].transform.position, WoodStand [0].transform.rotation) as GameObject; 
+			GameObject WoodStand1 = Instantiate (OBJECTS [7], WoodStand [0].transform.position, WoodStand [0].transform.rotation); 
 			WoodStand1.transform.localScale = WoodStand [0].transform.localScale;
 
 		}
 
 		if (levelNumber == 3) {
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [2].transform.position, Barrels [2].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [2].transform.position, Barrels [2].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [2].transform.localScale;
 
-			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [3].transform.position, Barrels [3].transform.rotation) as GameObject; 
+			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [3].transform.position, Barrels [3].transform.rotation); 
 			RedBarrel2.transform.localScale = Barrels [3].transform.localScale;
 
-			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [4].transform.position, Barrels [4].transform.rotation) as GameObject; 
+			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [4].transform.position, Barrels [4].transform.rotation); 
 			RedBarrel3.transform.localScale = Barrels [4].transform.localScale;
 		}
 
 		if (levelNumber == 4) {
-			GameObject WoodStand2 = Instantiate (OBJECTS [7], WoodStand [1].transform.position, WoodStand [1].transform.rotation) as GameObject; 
+			GameObject WoodStand2 = Instantiate (OBJECTS [7], WoodStand [1].transform.position, WoodStand [1].transform.rotation); 
 			WoodStand2.transform.localScale = WoodStand [1].transform.localScale;
 
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [5].transform.position, Barrels [5].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [5].transform.position, Barrels [5].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [5].transform.localScale;
 		}
 
 		if (levelNumber == 5) {
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [6].transform.position, Barrels [6].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [6].transform.position, Barrels [6].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [6].transform.localScale;
 
-			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [7].transform.position, Barrels [7].transform.rotation) as GameObject; 
+			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [7].transform.position, Barrels [7].transform.rotation); 
 			RedBarrel2.transform.localScale = Barrels [7].transform.localScale;
 
-			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [8].transform.position, Barrels [8].transform.rotation) as GameObject; 
+			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [8].transform.position, Barrels [8].transform.rotation); 
 			RedBarrel3.transform.localScale = Barrels [8].transform.localScale;
 
-			GameObject RedBarrel4 = Instantiate (OBJECTS [6], Barrels [9].transform.position, Barrels [9].transform.rotation) as GameObject; 
+			GameObject RedBarrel4 = Instantiate (OBJECTS [6], Barrels [9].transform.position, Barrels [9].transform.rotation); 
 			RedBarrel4.transform.localScale = Barrels [9].transform.localScale;
 
 		}
 
 		if (levelNumber == 6) {
-			GameObject WoodStand3 = Instantiate (OBJECTS [7], WoodStand [2].transform.position, WoodStand [2].transform.rotation) as GameObject; 
+			GameObject WoodStand3 = Instantiate (OBJECTS [7], WoodStand [2].transform.position, WoodStand [2].transform.rotation); 
 			WoodStand3.transform.localScale = WoodStand [2].transform.localScale;
 
 			// OBJECTS[8] is the table prop. Its markers come from WoodStand2, not WoodStand, and
 			// are used by levels 6, 7, 8 and 10.
-			GameObject WoodStandTable = Instantiate (OBJECTS [8], WoodStand2 [0].transform.position, WoodStand2 [0].transform.rotation) as GameObject; 
+			GameObject WoodStandTable = Instantiate (OBJECTS [8], WoodStand2 [0].transform.position, WoodStand2 [0].transform.rotation); 
 			WoodStandTable.transform.localScale = WoodStand2 [0].transform.localScale;
 		}
 
 		if (levelNumber == 7) {
-			GameObject WoodStand3 = Instantiate (OBJECTS [7], WoodStand [3].transform.position, WoodStand [3].transform.rotation) as GameObject; 
+			GameObject WoodStand3 = Instantiate (OBJECTS [7], WoodStand [3].transform.position, WoodStand [3].transform.rotation); 
 			WoodStand3.transform.localScale = WoodStand [3].transform.localScale;
 
-			GameObject WoodStandTable1 = Instantiate (OBJECTS [8], WoodStand2 [1].transform.position, WoodStand2 [1].transform.rotation) as GameObject; 
+			GameObject WoodStandTable1 = Instantiate (OBJECTS [8], WoodStand2 [1].transform.position, WoodStand2 [1].transform.rotation); 
 			WoodStandTable1.transform.localScale = WoodStand2 [1].transform.localScale;
 
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [10].transform.position, Barrels [10].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [10].transform.position, Barrels [10].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [10].transform.localScale;
 		}
 
 		if (levelNumber == 8) {
-			GameObject WoodStandTable2 = Instantiate (OBJECTS [8], WoodStand2 [2].transform.position, WoodStand2 [2].transform.rotation) as GameObject; 
+			GameObject WoodStandTable2 = Instantiate (OBJECTS [8], WoodStand2 [2].transform.position, WoodStand2 [2].transform.rotation); 
 			WoodStandTable2.transform.localScale = WoodStand2 [2].transform.localScale;
 
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [11].transform.position, Barrels [11].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [11].transform.position, Barrels [11].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [11].transform.localScale;
 
-			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [12].transform.position, Barrels [12].transform.rotation) as GameObject; 
+			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [12].transform.position, Barrels [12].transform.rotation); 
 			RedBarrel2.transform.localScale = Barrels [12].transform.localScale;
 
-			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [13].transform.position, Barrels [13].transform.rotation) as GameObject; 
+			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [13].transform.position, Barrels [13].transform.rotation); 
 			RedBarrel3.transform.localScale = Barrels [13].transform.localScale;
 
 		}
@@ -194,33 +194,33 @@ public class GameScene : MonoBehaviour {
 		if (levelNumber == 9) {
 			// The drone, OBJECTS[9], appears only in levels 9 and 10, each at its own Drone
 			// marker.
-			GameObject Quad1 = Instantiate (OBJECTS [9], Drone [0].transform.position, Drone [0].transform.rotation) as GameObject; 
+			GameObject Quad1 = Instantiate (OBJECTS [9], Drone [0].transform.position, Drone [0].transform.rotation); 
 			Quad1.transform.localScale = Drone [0].transform.localScale;
 
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [14].transform.position, Barrels [14].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [14].transform.position, Barrels [14].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [14].transform.localScale;
 
-			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [15].transform.position, Barrels [15].transform.rotation) as GameObject; 
+			GameObject RedBarrel2 = Instantiate (OBJECTS [6], Barrels [15].transform.position, Barrels [15].transform.rotation); 
 			RedBarrel2.transform.localScale = Barrels [15].transform.localScale;
 
-			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [16].transform.position, Barrels [16].transform.rotation) as GameObject; 
+			GameObject RedBarrel3 = Instantiate (OBJECTS [6], Barrels [16].transform.position, Barrels [16].transform.rotation); 
 			RedBarrel3.transform.localScale = Barrels [16].transform.localScale;
 
-			GameObject RedBarrel4 = Instantiate (OBJECTS [6], Barrels [17].transform.position, Barrels [17].transform.rotation) as GameObject; 
+			GameObject RedBarrel4 = Instantiate (OBJECTS [6], Barrels [17].transform.position, Barrels [17].transform.rotation); 
 			RedBarrel4.transform.localScale = Barrels [17].transform.localScale;
 		}
 
 		if (levelNumber == 10) {
-			GameObject Quad1 = Instantiate (OBJECTS [9], Drone [1].transform.position, Drone [1].transform.rotation) as GameObject; 
+			GameObject Quad1 = Instantiate (OBJECTS [9], Drone [1].transform.position, Drone [1].transform.rotation); 
 			Quad1.transform.localScale = Drone [1].transform.localScale;
 
-			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [18].transform.position, Barrels [18].transform.rotation) as GameObject; 
+			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [18].transform.position, Barrels [18].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [18].transform.localScale;
 
-			GameObject WoodStandTable2 = Instantiate (OBJECTS [8], WoodStand2 [3].transform.position, WoodStand2 [3].transform.rotation) as GameObject; 
+			GameObject WoodStandTable2 = Instantiate (OBJECTS [8], WoodStand2 [3].transform.position, WoodStand2 [3].transform.rotation); 
 			WoodStandTable2.transform.localScale = WoodStand2 [3].transform.localScale;
 
-			GameObject WoodStand4 = Instantiate (OBJECTS [7], WoodStand [4].transform.position, WoodStand [4].transform.rotation) as GameObject; 
+			GameObject WoodStand4 = Instantiate (OBJECTS [7], WoodStand [4].transform.position, WoodStand [4].transform.rotation); 
 			WoodStand4.transform.localScale = WoodStand [4].transform.localScale;
 	
 		}
