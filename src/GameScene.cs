@@ -98,7 +98,7 @@ public class GameScene : MonoBehaviour {
 	/// </summary>
 	void E_ONE ()
 	{
-		Backgrounds [0].gameObject.SetActive (true);
+		Backgrounds [0].SetActive (true);
 
 		if (levelNumber == 1) {
 
@@ -237,7 +237,7 @@ public class GameScene : MonoBehaviour {
 	{
 		// Switches on this episode's background before spawning. No other background is turned off
 		// here, so the scene must start with all backgrounds inactive.
-		Backgrounds [1].gameObject.SetActive (true);
+		Backgrounds [1].SetActive (true);
 
 		if (levelNumber == 1) {
 
@@ -381,7 +381,7 @@ public class GameScene : MonoBehaviour {
 	/// </summary>
 	void E_THREE ()
 	{
-		Backgrounds [2].gameObject.SetActive (true);
+		Backgrounds [2].SetActive (true);
 
 		if (levelNumber == 1) {
 			
@@ -519,7 +519,7 @@ public class GameScene : MonoBehaviour {
 	/// </summary>
 	void E_FOUR ()
 	{
-		Backgrounds [3].gameObject.SetActive (true);
+		Backgrounds [3].SetActive (true);
 
 		if (levelNumber == 1) {
 			

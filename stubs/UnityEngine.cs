@@ -51,7 +51,6 @@ namespace UnityEngine
 			Engine.scene.Add(this);
 		}
 
-		public GameObject gameObject => this;
 		public bool activeSelf => active;
 		internal bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
