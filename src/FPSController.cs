@@ -70,7 +70,7 @@ public class FPSController : MonoBehaviour
 			GetComponent<Rigidbody>().freezeRotation = true;
 		// The base is identity, so any starting rotation of FPSmain is overwritten on the first
 		// frame.
-		originalRotation = Quaternion.Euler(0f, 0f, 0f);
+		originalRotation = Quaternion.identity;
 		
 	}
 
