@@ -133,8 +133,8 @@ public class GameScene : MonoBehaviour {
 		}
 
 		if (levelNumber == 4) {
-			GameObject WoodStand2 = Instantiate (OBJECTS [7], WoodStand [1].transform.position, WoodStand [1].transform.rotation); 
-			WoodStand2.transform.localScale = WoodStand [1].transform.localScale;
+			GameObject WoodStand1 = Instantiate (OBJECTS [7], WoodStand [1].transform.position, WoodStand [1].transform.rotation); 
+			WoodStand1.transform.localScale = WoodStand [1].transform.localScale;
 
 			GameObject RedBarrel1 = Instantiate (OBJECTS [6], Barrels [5].transform.position, Barrels [5].transform.rotation); 
 			RedBarrel1.transform.localScale = Barrels [5].transform.localScale;
